@@ -28,8 +28,7 @@ public virtual void  LateUpdate (){
 	pos.y = currentHeight;
 	// Lerp clamps at 1, so frames of 0.1 s or longer jump straight to pos.
 	transform.position = Vector3.Lerp(transform.position, pos, Time.deltaTime*10);
-var ppp= target.position;
-transform.LookAt (ppp);
+	transform.LookAt(target.position);
 }
 public virtual void  Main (){}
 }

@@ -14,7 +14,7 @@ public class WheelColliderSync : MonoBehaviour
     public void Update()
     {
         // Rpm becomes degrees this frame about local X; 120 rpm spins 720 degrees per second.
-        transform.Rotate(((TyreWheelCollider.rpm / 60) * 360 * Time.deltaTime), (float)0, (float)0);
+        transform.Rotate((TyreWheelCollider.rpm / 60) * 360 * Time.deltaTime, 0, 0);
         transform.position = TyreWheelColliderGameObject.transform.position - TyreWheelColliderGameObject.transform.up * TyreWheelCollider.suspensionDistance;
     }
 }
